@@ -145,7 +145,7 @@ namespace MamClient2.PatternStation
 
                 foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in this.auditUnpassList.CheckedItems)
                 {
-                    IActionNode checkedNode = (item as DevExpress.XtraEditors.Controls.CheckedListBoxItem).Value as IActionNode;
+                    IActionNode checkedNode = item.Value as IActionNode;
                     _selectedNode.AuditExt.UnpassBranch.Add(checkedNode.NodeType);
                 }
             }
