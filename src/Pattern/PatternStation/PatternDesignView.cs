@@ -196,11 +196,11 @@ namespace MamClient2.PatternStation
 
         private void RefreshCatalogCombox()
         {
-            bool flag = HasCatalog();
-            comboBoxLv0.Properties.ReadOnly = !flag;
-            comboBoxLv1.Properties.ReadOnly = !flag;
-            comboBoxLv2.Properties.ReadOnly = !flag;
-            comboBoxLv3.Properties.ReadOnly = !flag;
+            bool hasCatalog = HasCatalog();
+            comboBoxLv0.Properties.ReadOnly = !hasCatalog;
+            comboBoxLv1.Properties.ReadOnly = !hasCatalog;
+            comboBoxLv2.Properties.ReadOnly = !hasCatalog;
+            comboBoxLv3.Properties.ReadOnly = !hasCatalog;
         }
 
         private void AddActionNode()
@@ -455,11 +455,11 @@ namespace MamClient2.PatternStation
             }
         }
 
-        private bool ContainActioinNode(IActionNode ActionNode)
+        private bool ContainActioinNode(IActionNode actionNode)
         {
             foreach (IActionNode node in _pattern.Workflow.Nodes)
             {
-                if (node.Name == ActionNode.Name)
+                if (node.Name == actionNode.Name)
                 {
                     return true;
                 }
